@@ -1,0 +1,114 @@
+using System;
+using System.Runtime.InteropServices;
+
+
+namespace NCyUtilsLib
+{
+	/** @ingroup CyResult
+	 *  @class	NCyResultEvent
+	 *  @brief	Utility class to create a synchronous event.
+	 *
+	 *	You can rely on this class to create a synchronous result.
+	 *	This is a wrapper to the [CyResultEvent](@ref CyResultEvent) class.
+	 */
+
+	public partial class NCyResultEvent : IDisposable
+	{
+
+		unsafe CyResultEvent* ptr;
+
+		private bool mDeletePointer;
+
+		/// <summary>
+		/// Wraps an event owned elsewhere; mDeletePointer false marks it as not to be freed here.
+		/// </summary>
+		unsafe public NCyResultEvent(CyResultEvent* src)
+		{
+			mDeletePointer = false;
+			ptr = src;
+		}
+
+		unsafe public NCyResultEvent([MarshalAs(UnmanagedType.U1)] bool aManualReset)
+		{
+			mDeletePointer = true;
+			// Twenty bytes are reserved natively and the event is built into that block in place.
+			CyResultEvent* lValue = (CyResultEvent*)NativeMethods.AllocateMemory(20u);
+			bool flag = false;
+			CyResultEvent* temp_ptr;
+			try
+			{
+                if (lValue != null)
+				{
+					// New events start unsignalled in this overload.
+					temp_ptr = NativeMethods.ConstructResultEvent(lValue, aManualReset, false);
+					flag = true;
+				}
+				else
+				{
+					// If allocation fails the wrapper holds a null pointer instead of throwing.
+					temp_ptr = null;
+					flag = true;
+				}
+			}
+			finally
+			{
+
+				// Memory is freed only when construction threw; otherwise the event owns it.
+				if (!flag)
+				{
+					NativeMethods.FreeMemory((void*)lValue);
+				}
+			}
+			ptr = temp_ptr;
+		}
+
+		unsafe public NCyResultEvent([MarshalAs(UnmanagedType.U1)] bool aManualReset, [MarshalAs(UnmanagedType.U1)] bool aSignaled)
+		{
+			mDeletePointer = true;
+			CyResultEvent* lValue = (CyResultEvent*)NativeMethods.AllocateMemory(20u);
+			bool flag = false;
+			CyResultEvent* temp_ptr;
+			try
+			{
+				if (lValue != null)
+				{
+					temp_ptr = NativeMethods.ConstructResultEvent(lValue, aManualReset, aSignaled);
+					flag = true;
+				}
+				else
+				{
+					temp_ptr = null;
+					flag = true;
+				}
+			}
+			finally
+			{
+				if (!flag)
+				{
+					NativeMethods.FreeMemory((void*)lValue);
+				}
+			}
+			ptr = temp_ptr;
+		}
+
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool t)
+		{
+		    if (t)
+		    {
+		        DisposeInstance();
+		    }
+		    else
+		    {
+		        FinalizeInstance();
+		    }
+		}
+
+		public void Dispose()
+		{
+		    this.Dispose(true);
+		    // Suppressing finalization after explicit disposal prevents a second release.
+		    GC.SuppressFinalize(this);
+		}
+
+	}
+}

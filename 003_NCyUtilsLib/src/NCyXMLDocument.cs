@@ -1,0 +1,55 @@
+using System.Runtime.InteropServices;
+
+
+namespace NCyUtilsLib
+{
+	/** @ingroup CyUtils
+	 *  @ingroup CyResult
+	 *  @class	NCyXMLDocument
+	 *  @brief	.NET object which manages an xml document.
+	 *
+	 *	Use this object to load or save an xml document.
+	 *
+	 *	This class is a wrapper to the C++ [CyXMLDocument](@ref CyXMLDocument) class.
+	*/
+	public class NCyXMLDocument : NCyErrorInterface
+	{
+		unsafe public NCyResult LoadDocument()
+		{
+			// The native code is cast straight to NCyResult, so both sides must share the
+			// numbering.
+			return (NCyResult)NativeMethods.LoadDocument((CyXMLDocument*)ptr);
+		}
+
+		unsafe public NCyResult WriteToFile()
+		{
+			return (NCyResult)NativeMethods.WriteToFile((CyXMLDocument*)ptr);
+		}
+		
+unsafe protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool t)
+		{
+		    // The empty try still makes base disposal run in finally; add any XML-specific cleanup
+		    // inside it.
+		    if (t)
+		    {
+		        try
+		        {
+		        }
+		        finally
+		        {
+		            base.Dispose(true);
+		        }
+		    }
+		    else
+		    {
+		        try
+		        {
+		        }
+		        finally
+		        {
+		            base.Dispose(false);
+		        }
+		    }
+		}
+	}
+}
