@@ -2,6 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Microsoft.VisualC;
+using NCyUtilsLib;
 
 public partial class NCyPerfMonitor : IDisposable
 {
@@ -134,6 +135,30 @@ public partial class NCyPerfMonitor : IDisposable
 		// the finalizer can still run.
 		GC.SuppressFinalize(this);
 	}
+
+	~NCyPerfMonitor()
+	{
+		this.Dispose(false);
+	}
+
+	/// <summary>
+	/// Runs the native destructor and frees the block only when this wrapper allocated it; ptr is
+	/// nulled so a second call does nothing.
+	/// </summary>
+	private unsafe void Destroy()
+	{
+		if (this.mDeletePointer && this.ptr != null)
+		{
+			NativeMethods.CyPerfMonitor_Destruct(this.ptr);
+			NativeMethods.OperatorDelete(this.ptr);
+			this.ptr = null;
+		}
+	}
+
+	private void ReleaseNative()
+	{
+		this.Destroy();
+	}
 }
 
 public partial class NCyUserBuffer : IDisposable
@@ -183,6 +208,25 @@ public partial class NCyUserBuffer : IDisposable
 		GC.SuppressFinalize(this);
 	}
 
+	~NCyUserBuffer()
+	{
+		this.Dispose(false);
+	}
+
+	/// <summary>
+	/// Both constructors allocate the native object, so it is always destroyed and freed here; ptr
+	/// is nulled so a second call does nothing.
+	/// </summary>
+	protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool t)
+	{
+		if (this.ptr != null)
+		{
+			NativeMethods.CyUserBuffer_Destruct(this.ptr);
+			NativeMethods.OperatorDelete(this.ptr);
+			this.ptr = null;
+		}
+	}
+
 	/// <summary>
 	/// Public raw pointer to the native buffer object; null if the allocation returned null.
 	/// </summary>
@@ -226,7 +270,7 @@ public struct CyAdapterID
 [MiscellaneousBits(64)]
 [DebugInfoInPDB]
 [NativeCppClass]
-internal struct CyBufferQueue
+public struct CyBufferQueue
 {
 	private long ablockstart;
 }
@@ -315,6 +359,14 @@ internal struct CyImageInfo
 {
 	private long ablockstart;
 }
+[NativeCppClass]
+[DebugInfoInPDB]
+[MiscellaneousBits(64)]
+[StructLayout(LayoutKind.Sequential, Size = 24)]
+public struct CyParameterRepository
+{
+	private long ablockstart;
+}
 /// <summary>
 /// The two constructors of NCyPerfMonitor allocate 16 bytes, so this Size and that allocation have
 /// to change together.
@@ -329,9 +381,17 @@ public struct CyPerfMonitor
 }
 [NativeCppClass]
 [DebugInfoInPDB]
+[MiscellaneousBits(64)]
+[StructLayout(LayoutKind.Sequential, Size = 24)]
+public struct CyPersistentRepository
+{
+	private long ablockstart;
+}
+[NativeCppClass]
+[DebugInfoInPDB]
 [StructLayout(LayoutKind.Sequential, Size = 40)]
 [MiscellaneousBits(64)]
-internal struct CyResultEvent
+public struct CyResultEvent
 {
 	private long ablockstart;
 }

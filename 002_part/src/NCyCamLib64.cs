@@ -2,6 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Microsoft.VisualC;
+using NCyUtilsLib;
 
 public enum CygrabberExtAnalogFilter7113Net
 {
@@ -178,6 +179,11 @@ public class NCyCameraLimits : IDisposable
         GC.SuppressFinalize(this);
     }
 
+    ~NCyCameraLimits()
+    {
+        this.Dispose(false);
+    }
+
 
     /// <summary>
     /// Reads and writes the first 32-bit field of the native CyCameraLimits directly, so this
@@ -198,6 +204,49 @@ public class NCyCameraLimits : IDisposable
 public partial class NCyGrabber : NCyPersistentRepository
 {
     private bool mDeletePointer;
+
+    /// <summary>
+    /// Owns its native grabber: the base stores the pointer, and mDeletePointer lets Dispose or
+    /// finalization run the native destructor and free the block.
+    /// </summary>
+    public unsafe NCyGrabber() : base((CyPersistentRepository*)NCyGrabber.Construct())
+    {
+        this.mDeletePointer = true;
+    }
+
+    /// <summary>
+    /// The 40-byte block matches the declared size of CyGrabber; it is freed if the native
+    /// constructor throws.
+    /// </summary>
+    private static unsafe CyGrabber* Construct()
+    {
+        CyGrabber* grabberPtr = (CyGrabber*)NativeMethods.Alloc(40);
+        try
+        {
+            return grabberPtr != null ? NativeMethods.CyGrabberCtor(grabberPtr) : null;
+        }
+        catch
+        {
+            NativeMethods.Free(grabberPtr);
+            throw;
+        }
+    }
+
+    private unsafe void ptr_dispose()
+    {
+        CyGrabber* grabberPtr = (CyGrabber*)this.ptr;
+        if (this.mDeletePointer && grabberPtr != null)
+        {
+            NativeMethods.CyGrabberDtor(grabberPtr);
+            NativeMethods.Free(grabberPtr);
+            this.ptr = (CyErrorInterface*)0;
+        }
+    }
+
+    private void ptr_finalize()
+    {
+        this.ptr_dispose();
+    }
 
     public unsafe uint GetExtensionCountByType(NCyGrabberExt aTypeExtensionID)
     {
@@ -292,6 +341,10 @@ public class NCyGrabberExtension : NCyPersistentRepository
 }
 public class NCyCameraInterface : NCyPersistentRepository
 {
+    protected internal unsafe NCyCameraInterface(CyCameraInterface* ptr) : base((CyPersistentRepository*) ptr)
+    {
+    }
+
     private void ptr_dispose()
     {
     }
@@ -328,6 +381,26 @@ public class NCyCameraInterface : NCyPersistentRepository
 }
 public partial class NCyCameraRegistry : NCyErrorInterface
 {
+    /// <summary>
+    /// Owns its native registry: clearing doNotClean lets the NCyErrorInterface base destroy and
+    /// free it.
+    /// </summary>
+    public unsafe NCyCameraRegistry() : base(null)
+    {
+        // The 24-byte block matches the declared size of CyCameraRegistry.
+        CyCameraRegistry* registryPtr = (CyCameraRegistry*)NativeMethods.Alloc(24);
+        try
+        {
+            this.ptr = registryPtr != null ? (CyErrorInterface*)NativeMethods.CyCameraRegistryCtor(registryPtr) : null;
+        }
+        catch
+        {
+            NativeMethods.Free(registryPtr);
+            throw;
+        }
+        this.doNotClean = false;
+    }
+
     public static uint GetCameraID(byte aModuleID, byte aSubModuleID)
     {
         return NativeMethods.cyCamCyCameraRegistryGetCameraID(aModuleID, aSubModuleID);
@@ -343,6 +416,11 @@ public partial class NCyCameraRegistry : NCyErrorInterface
     {
         // Forwards with zero flags to the two-argument overload.
         return this.SelectCamera(aParent, (uint)0);
+    }
+
+    public unsafe NCyResult SelectCamera(nint aParent, uint aFlags)
+    {
+        return (NCyResult)NativeMethods.cyCamCyCameraRegistrySelectCamera((CyCameraRegistry*)this.ptr, aParent, aFlags);
     }
 
     public unsafe uint CountCameras()
@@ -384,8 +462,43 @@ public partial class NCyCameraRegistry : NCyErrorInterface
         }
     }
 }
+public class NCyBufferQueue : NCyErrorInterface
+{
+    protected internal unsafe NCyBufferQueue(CyBufferQueue* ptr) : base((CyErrorInterface*)ptr)
+    {
+        // The NCyErrorInterface constructor does not store the pointer, so it is kept here.
+        this.ptr = (CyErrorInterface*)ptr;
+    }
+}
 public class NCyImageBuffer : NCyBufferQueue
 {
+    /// <summary>
+    /// Owns its native buffer: clearing doNotClean lets the NCyErrorInterface base destroy and
+    /// free it.
+    /// </summary>
+    public unsafe NCyImageBuffer(uint aSizeX, uint aSizeY) : base((CyBufferQueue*)NCyImageBuffer.Construct(aSizeX, aSizeY))
+    {
+        this.doNotClean = false;
+    }
+
+    /// <summary>
+    /// The 32-byte block matches the declared size of CyImageBuffer; it is freed if the native
+    /// constructor throws.
+    /// </summary>
+    private static unsafe CyImageBuffer* Construct(uint aSizeX, uint aSizeY)
+    {
+        CyImageBuffer* bufferPtr = (CyImageBuffer*)NativeMethods.Alloc(32);
+        try
+        {
+            return bufferPtr != null ? NativeMethods.CyImageBufferCtor(bufferPtr, aSizeX, aSizeY) : null;
+        }
+        catch
+        {
+            NativeMethods.Free(bufferPtr);
+            throw;
+        }
+    }
+
     public unsafe uint GetSizeX()
     {
         return NativeMethods.cyCamCyImageBufferGetSizeX((CyImageBuffer*)this.ptr);
@@ -652,19 +765,27 @@ public enum NCyGrabberParam : uint
     TapReconstructionRightToLeft = 0x90,
     TapReconstructionBottomToTop = 160
 }
+/// <summary>
+/// Colour spaces of a pixel type; they sit above the bits of the depth, so a pixel type ID can
+/// combine a colour space, a depth and the Bayer bit.
+/// </summary>
+[Flags]
+public enum NCyPixelFlag : uint
+{
+    Mono = 0x01000000,
+    RGB = 0x02000000,
+    Bayer = 0x04000000
+}
+public enum NCyPixelTypeID : uint
+{
+}
 
 /// <summary>
 /// These structs only reserve the native object's size so pointers to them can be typed; the single
 /// field is a placeholder, and the Size value must match the native layout.
 /// </summary>
-[StructLayout(LayoutKind.Sequential, Size=24), DebugInfoInPDB, MiscellaneousBits(64), NativeCppClass]
-internal struct CyBufferQueue
-{
-    private long library;
-}
-
 [StructLayout(LayoutKind.Sequential, Size=40), MiscellaneousBits(64), NativeCppClass, DebugInfoInPDB]
-internal struct CyCameraInterface
+public struct CyCameraInterface
 {
     private long library;
 }
@@ -690,30 +811,6 @@ public struct CyCameraRegistry
     }
 }
 
-[StructLayout(LayoutKind.Sequential, Size=16), MiscellaneousBits(64), NativeCppClass, DebugInfoInPDB]
-internal struct CyChannel
-{
-    private long library;
-}
-
-[StructLayout(LayoutKind.Sequential, Size=40), DebugInfoInPDB, NativeCppClass, MiscellaneousBits(64)]
-internal struct CyConfig
-{
-    private long library;
-}
-
-[StructLayout(LayoutKind.Sequential, Size=40), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
-internal struct CyDevice
-{
-    private long library;
-}
-
-[StructLayout(LayoutKind.Sequential, Size=16), DebugInfoInPDB, NativeCppClass, MiscellaneousBits(64)]
-internal struct CyErrorInterface
-{
-    private long library;
-}
-
 [StructLayout(LayoutKind.Sequential, Size=40), MiscellaneousBits(64), DebugInfoInPDB, NativeCppClass]
 public struct CyGrabber
 {
@@ -732,32 +829,8 @@ public struct CyImageBuffer
     private long library;
 }
 
-[StructLayout(LayoutKind.Sequential, Size=16), DebugInfoInPDB, NativeCppClass, MiscellaneousBits(64)]
-internal struct CyPerfMonitor
-{
-    private long library;
-}
-
 [StructLayout(LayoutKind.Sequential, Size=16), MiscellaneousBits(64), DebugInfoInPDB, NativeCppClass]
 internal struct CyRGBFilter
-{
-    private long library;
-}
-
-[StructLayout(LayoutKind.Sequential, Size=8), DebugInfoInPDB, MiscellaneousBits(64), NativeCppClass]
-internal struct CyString
-{
-    private long library;
-}
-
-[StructLayout(LayoutKind.Sequential, Size=16), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
-internal struct CyUserBuffer
-{
-    private long library;
-}
-
-[StructLayout(LayoutKind.Sequential, Size=24), DebugInfoInPDB, MiscellaneousBits(64), NativeCppClass]
-internal struct CyXMLDocument
 {
     private long library;
 }

@@ -107,5 +107,29 @@ public void Dispose()
     this.Dispose(true);
     GC.SuppressFinalize(this);
 }
+
+~NCyErrorInterface()
+{
+    this.Dispose(false);
+}
+
+/// <summary>
+/// Destroys and frees ptr only when a derived constructor that built the native object cleared
+/// doNotClean; the native destructor is virtual, so this releases any derived object.
+/// </summary>
+unsafe private void DisposeInstance()
+{
+    if (!doNotClean && ptr != null)
+    {
+        NativeMethods.DestructErrorInterface(ptr);
+        NativeMethods.FreeMemory((void*)ptr);
+        ptr = null;
+    }
+}
+
+private void FinalizeInstance()
+{
+    DisposeInstance();
+}
 	}
 }

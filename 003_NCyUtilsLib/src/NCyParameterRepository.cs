@@ -84,6 +84,21 @@ namespace NCyUtilsLib
 		}
     }
 
+	unsafe private void DisposeInstance()
+	{
+		if (mDeletePointer && ptr != null)
+		{
+			NativeMethods.DestructParameterRepository((CyParameterRepository*)ptr);
+			NativeMethods.FreeMemory((void*)ptr);
+			ptr = null;
+		}
+	}
+
+	private void FinalizeInstance()
+	{
+		DisposeInstance();
+	}
+
 	/// <summary>
 	/// Derived cleanup runs first and the base always runs afterwards, even if DisposeInstance or
 	/// FinalizeInstance throws.

@@ -110,5 +110,29 @@ namespace NCyUtilsLib
 		    GC.SuppressFinalize(this);
 		}
 
+		~NCyResultEvent()
+		{
+		    this.Dispose(false);
+		}
+
+		/// <summary>
+		/// Destroys and frees the event only when this wrapper built it; ptr is nulled so a second
+		/// call does nothing.
+		/// </summary>
+		unsafe private void DisposeInstance()
+		{
+		    if (mDeletePointer && ptr != null)
+		    {
+		        NativeMethods.DestructResultEvent(ptr);
+		        NativeMethods.FreeMemory((void*)ptr);
+		        ptr = null;
+		    }
+		}
+
+		private void FinalizeInstance()
+		{
+		    DisposeInstance();
+		}
+
 	}
 }

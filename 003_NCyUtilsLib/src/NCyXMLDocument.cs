@@ -14,6 +14,39 @@ namespace NCyUtilsLib
 	*/
 	public class NCyXMLDocument : NCyErrorInterface
 	{
+		/// <summary>
+		/// Builds the native document for aFileName; clearing doNotClean lets the base destroy and
+		/// free it.
+		/// </summary>
+		unsafe public NCyXMLDocument(string aFileName)
+			: base(null)
+		{
+			// The native document takes 24 bytes, its declared size.
+			CyXMLDocument* lValue = (CyXMLDocument*)NativeMethods.AllocateMemory(24u);
+			bool flag = false;
+			CyXMLDocument* temp_ptr = null;
+			try
+			{
+				if (lValue != null)
+				{
+					fixed (char* lName = aFileName)
+					{
+						temp_ptr = NativeMethods.ConstructXMLDocument(lValue, lName);
+					}
+				}
+				flag = true;
+			}
+			finally
+			{
+				if (!flag)
+				{
+					NativeMethods.FreeMemory((void*)lValue);
+				}
+			}
+			ptr = (CyErrorInterface*)temp_ptr;
+			doNotClean = false;
+		}
+
 		unsafe public NCyResult LoadDocument()
 		{
 			// The native code is cast straight to NCyResult, so both sides must share the
