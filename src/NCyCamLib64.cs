@@ -156,9 +156,9 @@ public class NCyCameraLimits : IDisposable
     /// On explicit disposal the ownership check happens here before Clean, which itself does not
     /// check mDeletePointer; on the finalizer path ptr_finalize performs the same check.
     /// </summary>
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool t)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (t)
+        if (disposing)
         {
             if (this.mDeletePointer)
             {
@@ -271,9 +271,9 @@ public partial class NCyGrabber : NCyPersistentRepository
     /// The grabber's own pointer is released first; the finally block makes sure the base class
     /// still cleans up even if that step throws.
     /// </summary>
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool t)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (t)
+        if (disposing)
         {
             try
             {
@@ -312,11 +312,11 @@ public class NCyGrabberExtension : NCyPersistentRepository
     {
     }
 
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool t)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // On the finalizer path, the return inside try still runs base.Dispose(false) through
         // finally, and the disposing branch below is skipped.
-        if (!t)
+        if (!disposing)
         {
             try
             {
@@ -353,9 +353,9 @@ public class NCyCameraInterface : NCyPersistentRepository
     {
     }
 
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool t)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (t)
+        if (disposing)
         {
             try
             {
@@ -436,9 +436,9 @@ public partial class NCyCameraRegistry : NCyErrorInterface
     {
     }
 
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool t)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (t)
+        if (disposing)
         {
             try
             {
@@ -517,9 +517,9 @@ public class NCyImageBuffer : NCyBufferQueue
     {
     }
 
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool t)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (t)
+        if (disposing)
         {
             try
             {

@@ -113,12 +113,12 @@ public partial class NCyPerfMonitor : IDisposable
 	}
 
 	/// <summary>
-	/// With t true (the public Dispose path) the wrapper runs Destroy; otherwise it runs
+	/// With disposing true (the public Dispose path) the wrapper runs Destroy; otherwise it runs
 	/// ReleaseNative.
 	/// </summary>
-	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool t)
+	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		if (t)
+		if (disposing)
 		{
 			this.Destroy();
 		}
@@ -217,7 +217,7 @@ public partial class NCyUserBuffer : IDisposable
 	/// Both constructors allocate the native object, so it is always destroyed and freed here; ptr
 	/// is nulled so a second call does nothing.
 	/// </summary>
-	protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool t)
+	protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
 		if (this.ptr != null)
 		{

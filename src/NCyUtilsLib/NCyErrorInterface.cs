@@ -88,9 +88,9 @@ unsafe protected NCyErrorInterface(CyErrorInterface* ptr)
 /// True means an explicit Dispose call and routes to DisposeInstance; false means the finalizer
 /// path and routes to FinalizeInstance.
 /// </summary>
-protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool t)
+protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 {
-    if (t)
+    if (disposing)
     {
         DisposeInstance();
     }

@@ -103,9 +103,9 @@ namespace NCyUtilsLib
 	/// Derived cleanup runs first and the base always runs afterwards, even if DisposeInstance or
 	/// FinalizeInstance throws.
 	/// </summary>
-	protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool t)
+	protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		if (t)
+		if (disposing)
 		{
 			try
 			{

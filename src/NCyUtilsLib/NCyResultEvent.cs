@@ -91,9 +91,9 @@ namespace NCyUtilsLib
 			ptr = temp_ptr;
 		}
 
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool t)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-		    if (t)
+		    if (disposing)
 		    {
 		        DisposeInstance();
 		    }

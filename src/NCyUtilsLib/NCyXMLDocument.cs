@@ -59,11 +59,11 @@ namespace NCyUtilsLib
 			return (NCyResult)NativeMethods.WriteToFile((CyXMLDocument*)ptr);
 		}
 		
-unsafe protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool t)
+unsafe protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 		    // The empty try still makes base disposal run in finally; add any XML-specific cleanup
 		    // inside it.
-		    if (t)
+		    if (disposing)
 		    {
 		        try
 		        {
