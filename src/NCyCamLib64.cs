@@ -787,7 +787,7 @@ public enum NCyPixelTypeID : uint
 [StructLayout(LayoutKind.Sequential, Size=40), MiscellaneousBits(64), NativeCppClass, DebugInfoInPDB]
 public struct CyCameraInterface
 {
-    private long library;
+    private long alignment;
 }
 
 /// <summary>
@@ -796,41 +796,41 @@ public struct CyCameraInterface
 [StructLayout(LayoutKind.Sequential, Size=160), MiscellaneousBits(65), NativeCppClass, DebugInfoInPDB]
 public struct CyCameraLimits
 {
-    private long library;
+    private long alignment;
 }
 
 [StructLayout(LayoutKind.Sequential, Size=24), MiscellaneousBits(64), NativeCppClass, DebugInfoInPDB]
 public struct CyCameraRegistry
 {
-    private long library;
+    private long alignment;
 
     [StructLayout(LayoutKind.Sequential, Size=8), CLSCompliant(false), DebugInfoInPDB, MiscellaneousBits(64), NativeCppClass]
     public struct CameraIDList
     {
-        private long library;
+        private long alignment;
     }
 }
 
 [StructLayout(LayoutKind.Sequential, Size=40), MiscellaneousBits(64), DebugInfoInPDB, NativeCppClass]
 public struct CyGrabber
 {
-    private long library;
+    private long alignment;
 }
 
 [StructLayout(LayoutKind.Sequential, Size=40), NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
 public struct CyGrabberExtension
 {
-    private long library;
+    private long alignment;
 }
 
 [StructLayout(LayoutKind.Sequential, Size=32), NativeCppClass, DebugInfoInPDB, MiscellaneousBits(64)]
 public struct CyImageBuffer
 {
-    private long library;
+    private long alignment;
 }
 
 [StructLayout(LayoutKind.Sequential, Size=16), MiscellaneousBits(64), DebugInfoInPDB, NativeCppClass]
 internal struct CyRGBFilter
 {
-    private long library;
+    private long alignment;
 }

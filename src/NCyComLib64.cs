@@ -243,7 +243,7 @@ public partial class NCyUserBuffer : IDisposable
 [UnsafeValueType]
 internal struct NativeArray36
 {
-	private long ablockstart;
+	private long alignment;
 }
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 39)]
@@ -252,7 +252,7 @@ internal struct NativeArray36
 [DebugInfoInPDB]
 internal struct NativeArray39
 {
-	private long ablockstart;
+	private long alignment;
 }
 /// <summary>
 /// Every opaque struct below follows the same rule: its Size has to equal the native object's size,
@@ -264,7 +264,7 @@ internal struct NativeArray39
 [DebugInfoInPDB]
 public struct CyAdapterID
 {
-	private long ablockstart;
+	private long alignment;
 }
 [StructLayout(LayoutKind.Sequential, Size = 24)]
 [MiscellaneousBits(64)]
@@ -272,7 +272,7 @@ public struct CyAdapterID
 [NativeCppClass]
 public struct CyBufferQueue
 {
-	private long ablockstart;
+	private long alignment;
 }
 [NativeCppClass]
 [MiscellaneousBits(64)]
@@ -280,7 +280,7 @@ public struct CyBufferQueue
 [DebugInfoInPDB]
 public struct CyChannel
 {
-	private long ablockstart;
+	private long alignment;
 }
 [StructLayout(LayoutKind.Sequential, Size = 40)]
 [MiscellaneousBits(64)]
@@ -288,7 +288,7 @@ public struct CyChannel
 [NativeCppClass]
 public struct CyConfig
 {
-	private long ablockstart;
+	private long alignment;
 }
 [NativeCppClass]
 [MiscellaneousBits(64)]
@@ -296,7 +296,7 @@ public struct CyConfig
 [StructLayout(LayoutKind.Sequential, Size = 40)]
 public struct CyDevice
 {
-	private long ablockstart;
+	private long alignment;
 }
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 40)]
@@ -304,7 +304,7 @@ public struct CyDevice
 [DebugInfoInPDB]
 internal struct CyDeviceExtension
 {
-	private long ablockstart;
+	private long alignment;
 }
 [NativeCppClass]
 [DebugInfoInPDB]
@@ -319,7 +319,7 @@ internal struct CyDeviceFinder
 	[MiscellaneousBits(65)]
 	public struct DeviceEntry
 	{
-		private long ablockstart;
+		private long alignment;
 	}
 	[StructLayout(LayoutKind.Sequential, Size = 8)]
 	[NativeCppClass]
@@ -335,13 +335,13 @@ internal struct CyDeviceFinder
 		[MiscellaneousBits(64)]
 		public struct Iterator
 		{
-			private long ablockstart;
+			private long alignment;
 		}
 
-		private long ablockstart;
+		private long alignment;
 	}
 
-	private long ablockstart;
+	private long alignment;
 }
 [DebugInfoInPDB]
 [MiscellaneousBits(64)]
@@ -349,7 +349,7 @@ internal struct CyDeviceFinder
 [StructLayout(LayoutKind.Sequential, Size = 16)]
 public struct CyErrorInterface
 {
-	private long ablockstart;
+	private long alignment;
 }
 [DebugInfoInPDB]
 [NativeCppClass]
@@ -357,7 +357,7 @@ public struct CyErrorInterface
 [MiscellaneousBits(64)]
 internal struct CyImageInfo
 {
-	private long ablockstart;
+	private long alignment;
 }
 [NativeCppClass]
 [DebugInfoInPDB]
@@ -365,7 +365,7 @@ internal struct CyImageInfo
 [StructLayout(LayoutKind.Sequential, Size = 24)]
 public struct CyParameterRepository
 {
-	private long ablockstart;
+	private long alignment;
 }
 /// <summary>
 /// The two constructors of NCyPerfMonitor allocate 16 bytes, so this Size and that allocation have
@@ -377,7 +377,7 @@ public struct CyParameterRepository
 [StructLayout(LayoutKind.Sequential, Size = 16)]
 public struct CyPerfMonitor
 {
-	private long ablockstart;
+	private long alignment;
 }
 [NativeCppClass]
 [DebugInfoInPDB]
@@ -385,7 +385,7 @@ public struct CyPerfMonitor
 [StructLayout(LayoutKind.Sequential, Size = 24)]
 public struct CyPersistentRepository
 {
-	private long ablockstart;
+	private long alignment;
 }
 [NativeCppClass]
 [DebugInfoInPDB]
@@ -393,7 +393,7 @@ public struct CyPersistentRepository
 [MiscellaneousBits(64)]
 public struct CyResultEvent
 {
-	private long ablockstart;
+	private long alignment;
 }
 [NativeCppClass]
 [DebugInfoInPDB]
@@ -401,7 +401,7 @@ public struct CyResultEvent
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 internal struct CyString
 {
-	private long ablockstart;
+	private long alignment;
 }
 /// <summary>
 /// Must stay 16 bytes to match the allocation in both NCyUserBuffer constructors.
@@ -412,7 +412,7 @@ internal struct CyString
 [DebugInfoInPDB]
 public struct CyUserBuffer
 {
-	private long ablockstart;
+	private long alignment;
 }
 [StructLayout(LayoutKind.Sequential, Size = 24)]
 [NativeCppClass]
@@ -420,7 +420,7 @@ public struct CyUserBuffer
 [DebugInfoInPDB]
 internal struct CyXMLDocument
 {
-	private long ablockstart;
+	private long alignment;
 }
 [NativeCppClass]
 [MiscellaneousBits(65)]
@@ -428,7 +428,7 @@ internal struct CyXMLDocument
 [DebugInfoInPDB]
 internal struct DeviceCallbackWrapperUnmanaged
 {
-	private long ablockstart;
+	private long alignment;
 }
 /// <summary>
 /// Each flag is a distinct bit, so values can be OR-combined; a new flag needs an unused power of
@@ -797,7 +797,7 @@ public enum NCyTimestampTrigParam : uint
 [NativeCppClass]
 internal struct _EXCEPTION_POINTERS
 {
-	private long ablockstart;
+	private long alignment;
 }
 [MiscellaneousBits(65)]
 [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -805,7 +805,7 @@ internal struct _EXCEPTION_POINTERS
 [NativeCppClass]
 internal struct NativeBlock8
 {
-	private long ablockstart;
+	private long alignment;
 }
 namespace RuntimeSupport
 {
@@ -815,7 +815,7 @@ namespace RuntimeSupport
 	[MiscellaneousBits(64)]
 	internal struct ModuleState
 	{
-		private long ablockstart;
+		private long alignment;
 	}
 	[MiscellaneousBits(64)]
 	[DebugInfoInPDB]
@@ -823,6 +823,6 @@ namespace RuntimeSupport
 	[NativeCppClass]
 	internal struct LanguageSupport
 	{
-		private long ablockstart;
+		private long alignment;
 	}
 }
