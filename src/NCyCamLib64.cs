@@ -49,7 +49,7 @@ public class NCyCameraLimits : IDisposable
             {
                 // A failed allocation leaves ptr null; every member that dereferences ptr must
                 // then not be called, since none of them checks it.
-                this.ptr = (CyCameraLimits*)0;
+                this.ptr = null;
             }
             constructed = true;
         }
@@ -109,12 +109,11 @@ public class NCyCameraLimits : IDisposable
         {
             unsafe
             {
-                CyCameraLimits* limitsPtr = (CyCameraLimits*)this.ptr;
-                if (limitsPtr != null)
+                if (this.ptr != null)
                 {
-                    NativeMethods.CyCameraLimitsDtor(limitsPtr);
-                    NativeMethods.Free(limitsPtr);
-                    this.ptr = (CyCameraLimits*)0;
+                    NativeMethods.CyCameraLimitsDtor(this.ptr);
+                    NativeMethods.Free(this.ptr);
+                    this.ptr = null;
                 }
             }
         }
@@ -126,12 +125,11 @@ public class NCyCameraLimits : IDisposable
         {
             unsafe
             {
-                CyCameraLimits* limitsPtr = (CyCameraLimits*)this.ptr;
-                if (limitsPtr != null)
+                if (this.ptr != null)
                 {
-                    NativeMethods.CyCameraLimitsDtor(limitsPtr);
-                    NativeMethods.Free(limitsPtr);
-                    this.ptr = (CyCameraLimits*)0;
+                    NativeMethods.CyCameraLimitsDtor(this.ptr);
+                    NativeMethods.Free(this.ptr);
+                    this.ptr = null;
                 }
             }
         }
@@ -143,12 +141,11 @@ public class NCyCameraLimits : IDisposable
     /// </summary>
     private unsafe void Clean()
     {
-        CyCameraLimits* limitsPtr = (CyCameraLimits*)this.ptr;
-        if (limitsPtr != null)
+        if (this.ptr != null)
         {
-            NativeMethods.CyCameraLimitsDtor(limitsPtr);
-            NativeMethods.Free(limitsPtr);
-            this.ptr = (CyCameraLimits*)0;
+            NativeMethods.CyCameraLimitsDtor(this.ptr);
+            NativeMethods.Free(this.ptr);
+            this.ptr = null;
         }
     }
 
@@ -239,7 +236,7 @@ public partial class NCyGrabber : NCyPersistentRepository
         {
             NativeMethods.CyGrabberDtor(grabberPtr);
             NativeMethods.Free(grabberPtr);
-            this.ptr = (CyErrorInterface*)0;
+            this.ptr = null;
         }
     }
 
@@ -409,13 +406,13 @@ public partial class NCyCameraRegistry : NCyErrorInterface
     public unsafe NCyResult SelectCamera()
     {
         // Passes a zero parent handle and zero flags to the native camera selection.
-        return (NCyResult)NativeMethods.cyCamCyCameraRegistrySelectCamera((CyCameraRegistry*)this.ptr, (nint)0, 0);
+        return (NCyResult)NativeMethods.cyCamCyCameraRegistrySelectCamera((CyCameraRegistry*)this.ptr, 0, 0);
     }
 
     public NCyResult SelectCamera(nint aParent)
     {
         // Forwards with zero flags to the two-argument overload.
-        return this.SelectCamera(aParent, (uint)0);
+        return this.SelectCamera(aParent, 0);
     }
 
     public unsafe NCyResult SelectCamera(nint aParent, uint aFlags)

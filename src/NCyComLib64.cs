@@ -30,19 +30,17 @@ public partial class NCyPerfMonitor : IDisposable
 		// place; if the construct call throws, the raw block is freed and the exception rethrown
 		// so the allocation does not leak.
 		CyPerfMonitor* memory = (CyPerfMonitor*)NativeMethods.OperatorNew(16UL);
-		CyPerfMonitor* monitor;
 		try
 		{
 			// A null allocation leaves ptr null rather than throwing, so every later method would
 			// pass null to the native side.
-			monitor = memory != null ? NativeMethods.CyPerfMonitor_Construct(memory) : null;
+			this.ptr = memory != null ? NativeMethods.CyPerfMonitor_Construct(memory) : null;
 		}
 		catch
 		{
 			NativeMethods.OperatorDelete(memory);
 			throw;
 		}
-		this.ptr = monitor;
 	}
 
 	public unsafe double GetAverageFrameRate()
@@ -172,34 +170,30 @@ public partial class NCyUserBuffer : IDisposable
 		// Allocates 16 bytes to match CyUserBuffer's declared Size, constructs in place, and frees
 		// the block if construction throws.
 		CyUserBuffer* memory = (CyUserBuffer*)NativeMethods.OperatorNew(16UL);
-		CyUserBuffer* buffer;
 		try
 		{
 			// This overload passes uint.MaxValue as the ID where the other constructor passes aID.
-			buffer = memory != null ? NativeMethods.CyUserBuffer_Construct(memory, (byte*)aBuffer.ToPointer(), aBufferSize, uint.MaxValue) : null;
+			this.ptr = memory != null ? NativeMethods.CyUserBuffer_Construct(memory, (byte*)aBuffer.ToPointer(), aBufferSize, uint.MaxValue) : null;
 		}
 		catch
 		{
 			NativeMethods.OperatorDelete(memory);
 			throw;
 		}
-		this.ptr = buffer;
 	}
 
 	public unsafe NCyUserBuffer(IntPtr aBuffer, uint aBufferSize, uint aID)
 	{
 		CyUserBuffer* memory = (CyUserBuffer*)NativeMethods.OperatorNew(16UL);
-		CyUserBuffer* buffer;
 		try
 		{
-			buffer = memory != null ? NativeMethods.CyUserBuffer_Construct(memory, (byte*)aBuffer.ToPointer(), aBufferSize, aID) : null;
+			this.ptr = memory != null ? NativeMethods.CyUserBuffer_Construct(memory, (byte*)aBuffer.ToPointer(), aBufferSize, aID) : null;
 		}
 		catch
 		{
 			NativeMethods.OperatorDelete(memory);
 			throw;
 		}
-		this.ptr = buffer;
 	}
 
 	public void Dispose()

@@ -122,7 +122,7 @@ unsafe private void DisposeInstance()
     if (!doNotClean && ptr != null)
     {
         NativeMethods.DestructErrorInterface(ptr);
-        NativeMethods.FreeMemory((void*)ptr);
+        NativeMethods.FreeMemory(ptr);
         ptr = null;
     }
 }

@@ -68,16 +68,16 @@ namespace NCyUtilsLib
         unsafe protected NCyParameterRepository(CyParameterRepository* ptr)
             : base( (CyErrorInterface*)ptr )
 	{
-		bool flag = false;
+		bool stored = false;
 		try
 		{
 			// If storing the pointer throws, the finally block disposes the half-built object.
 			this.ptr = (CyErrorInterface*)ptr;
-			flag = true;
+			stored = true;
 		}
 		finally
 		{
-			if (flag == false)
+			if (!stored)
 			{
 				base.Dispose(true);
 			}
@@ -89,7 +89,7 @@ namespace NCyUtilsLib
 		if (mDeletePointer && ptr != null)
 		{
 			NativeMethods.DestructParameterRepository((CyParameterRepository*)ptr);
-			NativeMethods.FreeMemory((void*)ptr);
+			NativeMethods.FreeMemory(ptr);
 			ptr = null;
 		}
 	}

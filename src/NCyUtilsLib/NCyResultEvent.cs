@@ -32,63 +32,59 @@ namespace NCyUtilsLib
 		{
 			mDeletePointer = true;
 			// Twenty bytes are reserved natively and the event is built into that block in place.
-			CyResultEvent* lValue = (CyResultEvent*)NativeMethods.AllocateMemory(20u);
-			bool flag = false;
-			CyResultEvent* temp_ptr;
+			CyResultEvent* memory = (CyResultEvent*)NativeMethods.AllocateMemory(20u);
+			bool constructed = false;
 			try
 			{
-                if (lValue != null)
+                if (memory != null)
 				{
 					// New events start unsignalled in this overload.
-					temp_ptr = NativeMethods.ConstructResultEvent(lValue, aManualReset, false);
-					flag = true;
+					ptr = NativeMethods.ConstructResultEvent(memory, aManualReset, false);
+					constructed = true;
 				}
 				else
 				{
 					// If allocation fails the wrapper holds a null pointer instead of throwing.
-					temp_ptr = null;
-					flag = true;
+					ptr = null;
+					constructed = true;
 				}
 			}
 			finally
 			{
 
 				// Memory is freed only when construction threw; otherwise the event owns it.
-				if (!flag)
+				if (!constructed)
 				{
-					NativeMethods.FreeMemory((void*)lValue);
+					NativeMethods.FreeMemory(memory);
 				}
 			}
-			ptr = temp_ptr;
 		}
 
 		unsafe public NCyResultEvent([MarshalAs(UnmanagedType.U1)] bool aManualReset, [MarshalAs(UnmanagedType.U1)] bool aSignaled)
 		{
 			mDeletePointer = true;
-			CyResultEvent* lValue = (CyResultEvent*)NativeMethods.AllocateMemory(20u);
-			bool flag = false;
-			CyResultEvent* temp_ptr;
+			CyResultEvent* memory = (CyResultEvent*)NativeMethods.AllocateMemory(20u);
+			bool constructed = false;
 			try
 			{
-				if (lValue != null)
+				if (memory != null)
 				{
-					temp_ptr = NativeMethods.ConstructResultEvent(lValue, aManualReset, aSignaled);
-					flag = true;
+					ptr = NativeMethods.ConstructResultEvent(memory, aManualReset, aSignaled);
+					constructed = true;
 				}
 				else
 				{
-					temp_ptr = null;
-					flag = true;
+					ptr = null;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
-					NativeMethods.FreeMemory((void*)lValue);
+					NativeMethods.FreeMemory(memory);
 				}
 			}
-			ptr = temp_ptr;
 		}
 
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -124,7 +120,7 @@ namespace NCyUtilsLib
 		    if (mDeletePointer && ptr != null)
 		    {
 		        NativeMethods.DestructResultEvent(ptr);
-		        NativeMethods.FreeMemory((void*)ptr);
+		        NativeMethods.FreeMemory(ptr);
 		        ptr = null;
 		    }
 		}

@@ -22,28 +22,26 @@ namespace NCyUtilsLib
 			: base(null)
 		{
 			// The native document takes 24 bytes, its declared size.
-			CyXMLDocument* lValue = (CyXMLDocument*)NativeMethods.AllocateMemory(24u);
-			bool flag = false;
-			CyXMLDocument* temp_ptr = null;
+			CyXMLDocument* memory = (CyXMLDocument*)NativeMethods.AllocateMemory(24u);
+			bool constructed = false;
 			try
 			{
-				if (lValue != null)
+				if (memory != null)
 				{
 					fixed (char* lName = aFileName)
 					{
-						temp_ptr = NativeMethods.ConstructXMLDocument(lValue, lName);
+						ptr = (CyErrorInterface*)NativeMethods.ConstructXMLDocument(memory, lName);
 					}
 				}
-				flag = true;
+				constructed = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
-					NativeMethods.FreeMemory((void*)lValue);
+					NativeMethods.FreeMemory(memory);
 				}
 			}
-			ptr = (CyErrorInterface*)temp_ptr;
 			doNotClean = false;
 		}
 
